@@ -33,16 +33,17 @@ public static class MenuScene {
 		Music.Play ();
 		string[] buttons = { "menu_play", "menu_howto", "menu_levels", "menu_music", "menu_sounds", "menu_quit", "play_again" };
 		for (int i = 0; i < buttons.Length; i++) {
+			int x = 10 * (i + 1);
 			GameObject button = new GameObject ();
 			button.name = buttons[i];
-			button.transform.position = new Vector3 (10 * (i + 1), 10, 0);
+			button.transform.position = new Vector3 (x, 10, 0);
 			button.AddComponent<Collider> ();
 			if (i < 6) {
 				button.AddComponent<Renderer> ();
 				typeof(menu_start).GetField (buttons[i]).SetValue (Menu, button);
 			} else
 				button.AddComponent<PlayAgain> ();
-			Console.WriteLine (buttons[i] + " " + 10 * (i + 1) + " 10");
+			Console.WriteLine (buttons[i] + " " + x + " 10");
 		}
 		foreach (string mat in new[] { "menu_level_0_mat", "menu_level_1_mat", "menu_level_2_mat", "menu_level_3_mat", "menu_music_on", "menu_music_off" }) {
 			Material m = new Material ();
