@@ -160,6 +160,6 @@ public class menu_start : MonoBehaviour {
 		Application.Quit ();
 	}
 	
-	private void UpdateCriedts() {
+	private void UpdateCredits() {
 	}
 }
