@@ -75,7 +75,7 @@ public class menu_start : MonoBehaviour {
 			else if(hit.collider == menu_music.collider)
 				MusicChange ();
 			else if(hit.collider == menu_sounds.collider)
-				SoundsChange ();
+				PlayTwoPlayers ();
 			else if(hit.collider == menu_quit.collider)
 				QuitGame ();
 		}
@@ -142,9 +142,9 @@ public class menu_start : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Although named for sounds, this button starts a two-player match with PlayerTurn reset to 0.
+	/// The sounds button starts a two-player match with PlayerTurn reset to 0.
 	/// </summary>
-	private void SoundsChange() {
+	private void PlayTwoPlayers() {
 		GameLogicController.PlayerTurn = 0;
 		GameLogicController.TwoPlayers = 1;
 		GameLogicController.GameOver = false;
