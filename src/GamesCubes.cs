@@ -64,15 +64,13 @@ public class GamesCubes{
 		get{
 			// Neighbour, position and second-level N terms count half; e.g. 4 + 2 + 0.5*3 + 1 +
 			// 0.5*5 + 0.5*1 = 11.5, truncated to 11.
-			float t = OScoreWeight + ONearbyWeight + 0.5f * NNearbyWeight + OSecondLevel + 0.5f * PositionWeight + 0.5f * NSecondLevel;
-			return (int)t;
+			return (int)(OScoreWeight + ONearbyWeight + 0.5f * NNearbyWeight + OSecondLevel + 0.5f * PositionWeight + 0.5f * NSecondLevel);
 		}
 	}
 
 	public int XWeightwithScore {
 		get{
-			float t = XScoreWeight + XNearbyWeight + 0.5f * NNearbyWeight + XSecondLevel + 0.5f * PositionWeight + 0.5f * NSecondLevel;
-			return (int)t;
+			return (int)(XScoreWeight + XNearbyWeight + 0.5f * NNearbyWeight + XSecondLevel + 0.5f * PositionWeight + 0.5f * NSecondLevel);
 		}
 	}
 }
